@@ -22,6 +22,7 @@ namespace NORDEVEX.WP8Store
         public NORDEVEXListingInformation(ListingInformation li)
         {
             Name = li.Name;
+            Description = li.Description;
             FormattedPrice = li.FormattedPrice;
 
             // Each product is wrapped in a new NORDEVEXProductListing under the same key the store
